@@ -8,7 +8,7 @@ public class DrapCheckMu : MonoBehaviour {
 	public ActiveToPlay NextItem;
 	public bool IsFinish;
 	public GameObject[] OJKill,OJActive;
-	public lv5_mu mu;
+	public Cake mu;
 	public GameObject NPC_Clone;
 	GameObject g;
 	// Use this for initialization

@@ -20,7 +20,7 @@ public class RemoteControlPolicy : MonoBehaviour {
 		}	
 
 		// The popup is optional and is toggled only when assigned.
-		if (RemoteCtrl.PolicyShow == LoadRemotePolicy.ParentsControl.Off) {
+		if (RemoteCtrl.PolicyShow == LoadRemotePolicy.PolicyControl.Off) {
 			if(PopUpPolicy_destroy != null)
 			PopUpPolicy_destroy.SetActive (false);
 		} else {

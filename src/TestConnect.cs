@@ -7,6 +7,7 @@ using System.Collections;
 public class TestConnect : MonoBehaviour 
 {
 	public bool Connected;
+	public string LinkCheck = "http://google.com";
 	bool Tested;
 	
 	// Use this for initialization
@@ -28,7 +29,7 @@ public class TestConnect : MonoBehaviour
 	
 	IEnumerator checkInternetConnection(){
 		
-		WWW www = new WWW("http://google.com");
+		WWW www = new WWW(LinkCheck);
     
     	yield return www;
     

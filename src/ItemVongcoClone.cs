@@ -1,0 +1,6 @@
+using UnityEngine;
+
+// A necklace copy made by CreatCloneItemVongco; index tells which one it is.
+public class ItemVongcoClone : MonoBehaviour {
+	public int index;
+}
