@@ -28,13 +28,20 @@ public class FrameTests : HostTest
 		return c;
 	}
 
+	// The music object "BG", inactive, with its music clip.
+	static Sound Bg()
+	{
+		Sound s = Make("BG").AddComponent<Sound>();
+		s.audioBG = s.GetComponent<AudioSource>();
+		s.audioBG.clip = new AudioClip("music", 60);
+		return s;
+	}
+
 	[Fact]
 	public void SplashPlaysTheIntroThenStartsTheMusicAndLoadsHome()
 	{
-		GameObject bg = Make("BG");
-		Sound s = bg.AddComponent<Sound>();
-		s.audioBG = bg.GetComponent<AudioSource>();
-		s.audioBG.clip = new AudioClip("music", 60);
+		Sound s = Bg();
+		GameObject bg = s.gameObject;
 		s.audio_NPT = bg.AddComponent<AudioSource>();
 		s.audio_NPT.clip = new AudioClip("intro", 6);
 		bg.SetActive(true);
@@ -51,10 +58,8 @@ public class FrameTests : HostTest
 	[Fact]
 	public void SoundButtonTurnsEverySoundOffAndTheMusicBackOn()
 	{
-		GameObject bg = Make("BG");
-		Sound s = bg.AddComponent<Sound>();
-		s.audioBG = bg.GetComponent<AudioSource>();
-		s.audioBG.clip = new AudioClip("music", 60);
+		Sound s = Bg();
+		GameObject bg = s.gameObject;
 		s.audioTouch = bg.AddComponent<AudioSource>();
 		s.audioTouch.clip = new AudioClip("touch", 1);
 		bg.SetActive(true);
