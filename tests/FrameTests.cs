@@ -12,11 +12,6 @@ public class FrameTests : HostTest
 		AppInAppGetter.SetLengthGameZoneB(0);
 	}
 
-	static Sprite Spr()
-	{
-		return Sprite.Create(new Texture2D(2, 2), new Rect(0, 0, 2, 2), new Vector2(.5f, .5f));
-	}
-
 	// LoadAdsApp with TestConnect checking link, once a check has answered.
 	static TestConnect Connect(string link)
 	{
@@ -67,8 +62,8 @@ public class FrameTests : HostTest
 		GameObject button = Make("Sound");
 		SpriteRenderer icon = button.AddComponent<SpriteRenderer>();
 		SoundSetting set = button.AddComponent<SoundSetting>();
-		set.sprite_music = Spr();
-		set.sprite_nomusic = Spr();
+		set.sprite_music = MakeSprite();
+		set.sprite_nomusic = MakeSprite();
 		button.SetActive(true);
 		Frames(1);
 		Assert.Same(set.sprite_music, icon.sprite);
@@ -288,7 +283,7 @@ public class FrameTests : HostTest
 	{
 		AppInAppGetter.SetLengthGameZoneB(4);
 		for(int i = 0; i < 4; i++)
-			AppInAppGetter.PushGame_ZoneB("app.id", Spr());
+			AppInAppGetter.PushGame_ZoneB("app.id", MakeSprite());
 	}
 
 	static GameObject Button(GameObject dialog, string mess, float x, float y)

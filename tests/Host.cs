@@ -65,12 +65,25 @@ public abstract class HostTest : IDisposable
 		return s;
 	}
 
+	/// The effect maker, with an inactive effect to copy.
 	protected static EffDoneAction MakeEffManager()
 	{
 		GameObject go = Make("EffManager");
 		EffDoneAction e = go.AddComponent<EffDoneAction>();
+		e.Eff = Make("Eff");
 		go.SetActive(true);
 		return e;
+	}
+
+	protected static Sprite MakeSprite()
+	{
+		return Sprite.Create(new Texture2D(1, 1), new Rect(0, 0, 1, 1), new Vector2(.5f, .5f));
+	}
+
+	/// The camera that scripts reading the pointer need.
+	protected static void MakeCamera()
+	{
+		new GameObject("Main Camera").AddComponent<Camera>();
 	}
 
 	protected static void Frames(int n)

@@ -6,18 +6,6 @@ public class PlayToolTests : HostTest
 {
 	GameObject tool, mun;
 
-	static void Cam()
-	{
-		new GameObject("Main Camera").AddComponent<Camera>();
-	}
-
-	static EffDoneAction Eff()
-	{
-		EffDoneAction e = MakeEffManager();
-		e.Eff = Make("Eff");
-		return e;
-	}
-
 	// An item waiting its turn: its collider stays off until ActiveToPlay.Active.
 	static ActiveToPlay Waiting(float x, float y)
 	{
@@ -55,14 +43,14 @@ public class PlayToolTests : HostTest
 	// The mouth wipe: a tissue at the origin with CleanMun and the mark "MunClean" at (3, 0).
 	void MunScene(ActiveToPlay next, float alpha)
 	{
-		Cam();
+		MakeCamera();
 		mun = MakeBox("MunClean", 3, 0);
 		mun.AddComponent<SpriteRenderer>().color = new Color(1, 1, 1, alpha);
 		tool = MakeBox("Tissue");
 		CleanMun c = tool.AddComponent<CleanMun>();
 		c.myDrap = tool.AddComponent<DrapItem>();
 		c.SoundPlay = MakeSoundEffect();
-		c.effManager = Eff();
+		c.effManager = MakeEffManager();
 		c.effTransform = tool.transform;
 		c.effCleanDone = Make("Sparkle");
 		c.NextItem = next;
@@ -74,7 +62,7 @@ public class PlayToolTests : HostTest
 	[Fact]
 	public void DraggingTheCakeOntoItsPlateOpensTheNextItem()
 	{
-		Cam();
+		MakeCamera();
 		GameObject plate = MakeBox("Plate", 5, 0);
 		plate.AddComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0.5f);
 		GameObject cake = MakeBox("Cake");
@@ -83,7 +71,7 @@ public class PlayToolTests : HostTest
 		d.Target = Box(plate);
 		d.NextItem = Waiting(-5, 0);
 		d.SoundPlay = MakeSoundEffect();
-		d.effManager = Eff();
+		d.effManager = MakeEffManager();
 		GameObject look = Make("Look");
 		look.transform.parent = cake.transform;
 		look.SetActive(true);
@@ -100,7 +88,7 @@ public class PlayToolTests : HostTest
 	[Fact]
 	public void AToolLetGoAwayFromItsTargetSlidesHomeAndHidesItsHint()
 	{
-		Cam();
+		MakeCamera();
 		GameObject t = MakeBox("Tool", 1, 1);
 		GameObject help = Make("Help"), help2 = Make("Help2");
 		t.AddComponent<ActiveToPlay>().Help = help;
@@ -132,7 +120,7 @@ public class PlayToolTests : HostTest
 	[Fact]
 	public void APaintedNailIsMarkedDoneAndItsHintIsNoLongerShown()
 	{
-		Cam();
+		MakeCamera();
 		GameObject hintA, hintB, placed;
 		GameObject a = NailTarget(3, out hintA, out placed);
 		NailTarget(-3, out hintB, out _);
@@ -164,7 +152,7 @@ public class PlayToolTests : HostTest
 	[Fact]
 	public void AFeatherLetGoOnTheHatSticksToItAndOneLetGoElsewhereIsDestroyed()
 	{
-		Cam();
+		MakeCamera();
 		GameObject hat = MakeBox("Hat", 4, 0);
 		GameObject feather = MakeBox("Feather");
 		feather.AddComponent<SpriteRenderer>();
@@ -205,7 +193,7 @@ public class PlayToolTests : HostTest
 		dot.transform.parent = powder.transform;
 		ch.eff = Make("Spray");
 		ch.SoundPlay = MakeSoundEffect();
-		ch.effManger = Eff();
+		ch.effManger = MakeEffManager();
 		ch.NextItem = Waiting(-3, -3);
 		dot.SetActive(true);
 		powder.SetActive(true);
@@ -250,7 +238,7 @@ public class PlayToolTests : HostTest
 	[Fact]
 	public void APluckedEyebrowIsRenamedSoTheStepFinishesBeforeItIsGone()
 	{
-		Cam();
+		MakeCamera();
 		GameObject brow = MakeBox("EyebrowClean", 3, 0);
 		brow.AddComponent<Rigidbody2D>().gravityScale = 0;
 		brow.AddComponent<CustomKill>().timeDestroy = 1;
@@ -259,7 +247,7 @@ public class PlayToolTests : HostTest
 		CleanEyebrow c = tool.AddComponent<CleanEyebrow>();
 		c.myDrap = tool.AddComponent<DrapItem>();
 		c.SoundPlay = MakeSoundEffect();
-		c.effManager = Eff();
+		c.effManager = MakeEffManager();
 		c.effTransform = tool.transform;
 		c.NextItem = Waiting(-3, 0);
 		c.Char = Char();
@@ -276,7 +264,7 @@ public class PlayToolTests : HostTest
 	[Fact]
 	public void PressingTheClipperOpensTheNailLayoutWhoseActionOpensTheNextItem()
 	{
-		Cam();
+		MakeCamera();
 		GameObject gui = Make("Gui"), layout = Make("Layout");
 		gui.SetActive(true);
 		GameObject kim = MakeBox("Kim", -5, 5);
@@ -292,7 +280,7 @@ public class PlayToolTests : HostTest
 		a.Parent = act;
 		a.effMongtayroi = Make("Clipping");
 		a.SoundPlay = MakeSoundEffect();
-		a.effManager = Eff();
+		a.effManager = MakeEffManager();
 		a.effTransform = nail.transform;
 		a.NextItem = Waiting(-5, -5);
 		DrapToShowAction d = clipper.AddComponent<DrapToShowAction>();
@@ -337,14 +325,14 @@ public class PlayToolTests : HostTest
 		m.VaiKill = new[] { cloth };
 		m.myItem = scissors;
 		m.SoundPlay = MakeSoundEffect();
-		m.EffManager = Eff();
+		m.EffManager = MakeEffManager();
 		return action;
 	}
 
 	[Fact]
 	public void TheHandHandsOverTheScissorsThatCutAlongEachLineAndFinish()
 	{
-		Cam();
+		MakeCamera();
 		GameObject intro = Make("Intro1"), hand = Make("Hand1"), back = Make("Back");
 		intro.SetActive(true);
 		Lv2_Control ctl = Make("Control").AddComponent<Lv2_Control>();

@@ -11,21 +11,9 @@ public class StepFlowTests : HostTest
 		void Awake() { Count++; }
 	}
 
-	static Sprite Spr()
-	{
-		return Sprite.Create(new Texture2D(1, 1), new Rect(0, 0, 1, 1), new Vector2(.5f, .5f));
-	}
-
 	static Sprite Shown(Component c)
 	{
 		return c.GetComponent<SpriteRenderer>().sprite;
-	}
-
-	static EffDoneAction Eff()
-	{
-		EffDoneAction e = MakeEffManager();
-		e.Eff = Make("Eff");
-		return e;
 	}
 
 	static FinishScreen Finish(out GameObject panel)
@@ -73,7 +61,7 @@ public class StepFlowTests : HostTest
 		Bombong b = Pump(out sp);
 		Bongbay bb = b.BongbayPrefab.GetComponent<Bongbay>();
 		bb.SoundPlay = MakeSoundEffect();
-		bb.EffManager = Eff();
+		bb.EffManager = MakeEffManager();
 		GameObject dog = Make("Dog");
 		dog.transform.parent = b.gui6.transform;
 		BongAction act = dog.AddComponent<BongAction>();
@@ -169,7 +157,7 @@ public class StepFlowTests : HostTest
 	[Fact]
 	public void DressUpButtonsCycleAndPickItemsAndResetBringsBackTheDefaults()
 	{
-		Sprite a = Spr(), b = Spr(), def = Spr();
+		Sprite a = MakeSprite(), b = MakeSprite(), def = MakeSprite();
 		ItemManager hat = Item<ItemManager>(def, a, b);
 		ItemCanh wing = Item<ItemCanh>(def, a, b);
 		GameObject next = MakeBox("Next", 5);
@@ -211,7 +199,7 @@ public class StepFlowTests : HostTest
 		v.Prefab.AddComponent<SpriteRenderer>();
 		v.Prefab.AddComponent<ItemVongcoClone>();
 		v.Prefab.AddComponent<Spawned>();
-		v.imgClone = Spr();
+		v.imgClone = MakeSprite();
 		v.myIndex = 2;
 		v.CurrentGui = Make("Menu");
 		v.NextGUI = Make("Next");
@@ -234,7 +222,7 @@ public class StepFlowTests : HostTest
 		GameObject panel;
 		FinishScreen fin = Finish(out panel);
 		SoundEffect sound = MakeSoundEffect();
-		EffDoneAction eff = Eff();
+		EffDoneAction eff = MakeEffManager();
 		GameObject[] chars = new GameObject[2];
 		for(int i = 1; i >= 0; i--)
 		{
@@ -282,7 +270,7 @@ public class StepFlowTests : HostTest
 		d.Thucan = Make("Food");
 		d.Thucan.AddComponent<TweenManager>();
 		d.SoundPlay = MakeSoundEffect();
-		d.EffManager = Eff();
+		d.EffManager = MakeEffManager();
 		GameObject next = MakeBox("Bone", 5);
 		next.GetComponent<Collider2D>().enabled = false;
 		d.NextItem = next.AddComponent<ActiveToPlay>();
@@ -341,7 +329,7 @@ public class StepFlowTests : HostTest
 	[Fact]
 	public void AListButtonTakesALongDragForAScrollButAShortOneForATap()
 	{
-		new GameObject("Main Camera").AddComponent<Camera>();
+		MakeCamera();
 		GameObject popup = Make("Popup");
 		popup.AddComponent<ClosePopup>().parent = popup;
 		GameObject bt = MakeBox("Close");
