@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// When the dragged tool touches Target it goes home and hides, and MyAction plays; the action shows
-/// the tool again when it is done.
+/// When the dragged tool touches Target it goes home and hides with its collider off, and MyAction
+/// plays; the action shows the tool again when it is done, and one that reuses it calls Active().
 /// </summary>
 public class DrapToShowAction : MonoBehaviour {
 	public Collider2D Target;
@@ -12,7 +12,7 @@ public class DrapToShowAction : MonoBehaviour {
 	{
 		if(other.Equals(Target))
 		{
-			GetComponent<DrapItem>().StopMove(false);
+			GetComponent<DrapItem>().StopMove(true);
 			GetComponent<DrapItem>().SetPosDefault_NotMoveEff();
 			gameObject.SetActive(false);
 			MyAction.SetActive(true);

@@ -112,6 +112,7 @@ public class SelectControl : MonoBehaviour {
 	
 	private void Choose7(){
 		if (!IsSelect) {
+			DisableHelp ();
 			IsSelect = true;
 			Zoom.SetInteger ("state", 7);
 			Invoke ("Next7", 1.5f);

@@ -270,7 +270,10 @@ public class FrameTests : HostTest
 			PlayerPrefs.SetInt("UnlockLevel" + i, 1);
 		Assert.Empty(Shown(Map()));
 		PlayerPrefs.SetInt("UnlockLevel3", 0);
-		Assert.Equal(new[] { 1 }, Shown(Map()));
+		SelectControl map = Map();
+		Assert.Equal(new[] { 1 }, Shown(map));
+		map.SendMessage("Choose7");
+		Assert.Empty(Shown(map));
 	}
 
 	static int[] Shown(SelectControl map)

@@ -182,10 +182,16 @@ public sealed class LocalServer : IDisposable
 			try { c = listener.GetContext(); } catch { return; }
 			byte[] body;
 			lock(pages) pages.TryGetValue(c.Request.Url.AbsolutePath, out body);
-			c.Response.StatusCode = body == null ? 404 : 200;
-			if(body != null)
-				c.Response.OutputStream.Write(body, 0, body.Length);
-			c.Response.Close();
+			// A request still in flight when the server closes ends quietly.
+			try
+			{
+				c.Response.StatusCode = body == null ? 404 : 200;
+				if(body != null)
+					c.Response.OutputStream.Write(body, 0, body.Length);
+				c.Response.Close();
+			}
+			catch(ObjectDisposedException) { }
+			catch(HttpListenerException) { }
 		}
 	}
 

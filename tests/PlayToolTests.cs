@@ -225,13 +225,13 @@ public class PlayToolTests : HostTest
 		Engine.PointerUp();
 		Frames(1);
 		Time.timeScale = 1;
-		Drag(Vector3.zero, new Vector3(3, 0, 0));
+		Drag(Vector3.zero, new Vector3(3, 0, 0), 1);
 		Time.timeScale = 0;
 		Frames(3);
-		Assert.False(mun);
-		Assert.False(next.collider2D.enabled);
+		Assert.True(mun);
 		Time.timeScale = 1;
-		Frames(1);
+		Frames(3);
+		Assert.False(mun);
 		Assert.True(next.collider2D.enabled);
 	}
 
@@ -307,6 +307,11 @@ public class PlayToolTests : HostTest
 		Assert.Equal(0f, clipper.transform.position.x);
 		Assert.True(a.NextItem.collider2D.enabled);
 		Assert.False(act);
+		// Used up: shown, but it can't be picked up and dropped again.
+		Drag(Vector3.zero, new Vector3(3, 0, 0));
+		Frames(1);
+		Assert.True(clipper.activeSelf);
+		Assert.Equal(0f, clipper.transform.position.x);
 	}
 
 	// A cut: KeoMove moves the blade from the line's start x to x + 3, then drops the cloth.

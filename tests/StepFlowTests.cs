@@ -165,6 +165,9 @@ public class StepFlowTests : HostTest
 		ChangeHopqua hop = Make("Hop").AddComponent<ChangeHopqua>();
 		hop.Model = new[] { hat };
 		hop.NextBt = next.AddComponent<ActiveToPlay>();
+		hop.IsNextGui = true;
+		hop.ScrollTarget = new GameObject("List", typeof(RectTransform)).transform;
+		hop.ScrollTarget.position = new Vector3(2, 1, 0);
 		ChangeCanh canh = Make("Canh").AddComponent<ChangeCanh>();
 		canh.Model = wing;
 		canh.indexModel = 1;
@@ -177,7 +180,12 @@ public class StepFlowTests : HostTest
 		next.SetActive(true);
 		hop.SendMessage("ChangeModel");
 		Assert.True(next.GetComponent<Collider2D>().enabled);
+		// The first choice bounces the list 3 to the left; later ones leave it.
+		Engine.Run(0.8f);
+		Assert.Equal(new Vector3(-1, 1, 0), hop.ScrollTarget.position);
 		hop.SendMessage("ChangeModel");
+		Engine.Run(0.8f);
+		Assert.Equal(new Vector3(-1, 1, 0), hop.ScrollTarget.position);
 		Assert.Same(b, Shown(hat));
 		hop.SendMessage("ChangeModel");
 		Assert.Same(a, Shown(hat));

@@ -39,6 +39,7 @@ namespace UnityEngine
 		}
 
 		// One frame: input, triggers, Start/Update, coroutines, invokes, destroys, level load.
+		// While Time.timeScale is 0 no physics step runs, so no trigger message arrives.
 		public static void Step(float deltaTime)
 		{
 			frame++;
@@ -46,7 +47,7 @@ namespace UnityEngine
 			Time.deltaTime = deltaTime * Time.timeScale;
 			clock += Time.deltaTime;
 			Mouse();
-			Triggers();
+			if (Time.timeScale != 0) Triggers();
 			List<MonoBehaviour> scripts = Scripts();
 			foreach (MonoBehaviour b in scripts)
 				if (b.live && !b.started) { b.started = true; b.Call("Start", null); }

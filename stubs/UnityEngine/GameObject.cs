@@ -13,10 +13,11 @@ namespace UnityEngine
 		readonly Transform m_Transform;
 
 		public GameObject() : this("New Game Object") { }
-		public GameObject(string name)
+		// With typeof(RectTransform) among the components the object is a UI object.
+		public GameObject(string name, params Type[] components)
 		{
 			this.name = name;
-			m_Transform = new Transform();
+			m_Transform = Array.IndexOf(components, typeof(RectTransform)) < 0 ? new Transform() : new RectTransform();
 			Attach(m_Transform);
 			Engine.objects.Add(this);
 		}

@@ -57,7 +57,7 @@ namespace UnityEngine
 		// Makes the copy's objects and components (not yet awake), each mapped from its original.
 		static GameObject Copy(GameObject g, Dictionary<Object, Object> map)
 		{
-			var c = new GameObject(g.name);
+			var c = new GameObject(g.name, g.transform.GetType());
 			c.active = g.active;
 			map[g] = c;
 			foreach (Component k in g.components)

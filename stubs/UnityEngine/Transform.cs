@@ -63,4 +63,10 @@ namespace UnityEngine
 			base.Kill();
 		}
 	}
+
+	// A UI object's transform; its anchor is taken as its parent's position.
+	public sealed class RectTransform : Transform
+	{
+		public Vector3 anchoredPosition3D { get { return localPosition; } set { localPosition = value; } }
+	}
 }
