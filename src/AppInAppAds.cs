@@ -46,7 +46,7 @@ public class AppInAppAds : MonoBehaviour
 	{	
 		// Clears the banner and its tap area once the connection check fails, so a stale ad cannot
 		// be tapped offline.
-		if(!Connect.Connected && render.sprite != null)
+		if(Connect != null && !Connect.Connected && render.sprite != null)
 		{
 			render.sprite = null;
 			myColl.enabled = false;
@@ -93,7 +93,7 @@ public class AppInAppAds : MonoBehaviour
 			
 			// The link must hold at least four comma-separated ids, one per quadrant, or the index
 			// lookups below throw.
-			if(Connect.Connected && link != null && link != string.Empty && image != null)
+			if(Connect != null && Connect.Connected && link != null && link != string.Empty && image != null)
 			{
 				renderBG.enabled = true;
 				
@@ -104,6 +104,8 @@ public class AppInAppAds : MonoBehaviour
 					numberToshow = 1;
 				}
 				
+				// Frees the last quadrant's sprite before the next one is cut.
+				if(render.sprite != null) Destroy(render.sprite);
 				Texture2D myTexture = image.texture;
 				
 				string[] Listlink;

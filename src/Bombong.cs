@@ -73,8 +73,9 @@ public class Bombong : MonoBehaviour {
 		Destroy(this.gameObject);
 	}
 	/// <summary>
-	/// IsRunning blocks a new balloon until RunPrefab clears it 3 s later. CountBongbay counts
-	/// every balloon started, so repeated taps on one button also count toward four.
+	/// IsRunning blocks a new balloon until RunPrefab clears it 3 s later; after the fourth it
+	/// stays set. CountBongbay counts every balloon started, so repeated taps on one button also
+	/// count toward four.
 	/// </summary>
 	public void CreatBong1()
 	{
@@ -146,7 +147,7 @@ public class Bombong : MonoBehaviour {
 		{
 			Invoke("CheckDone",1f);
 		}
-		IsRunning=false;
+		IsRunning=CountBongbay>=4;
 		BomAni.SetInteger("state",0);
 	}
 }

@@ -17,8 +17,9 @@ public class CharControl : MonoBehaviour {
 	}
 	public void Smile(){
 		// Play anmimation
-		// Cancel audio random
+		// Cancel audio random and a pending Default
 		CancelInvoke ("PlayAudioRandom");
+		CancelInvoke ("Default");
 		this.GetComponent<Animator>().SetInteger ("state", 1);
 		PlayAudioSmile ();
 		MouthAni.SetInteger ("state", 1);

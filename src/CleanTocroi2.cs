@@ -71,8 +71,10 @@ public class CleanTocroi2 : MonoBehaviour
             Check = true;
             PlayAudio();
             if (Target.GetComponent<BubblesFaceManager>().FadeOut()) {
-                // With the collider off, no further stay events reach this target.
+                // With the collider off, no further stay events reach this target; Check is
+                // cleared so Update does not finish the step again.
                 Target.enabled = false;
+                Check = false;
                 Done();
             }
         }

@@ -158,7 +158,7 @@ public class LoadingScript : MonoBehaviour {
 			CancelInvoke();
 			Next();
 		}
-		if (timeSpend >= showTime) {
+		else if (timeSpend >= showTime) {
 			ShowInterStitial();
 		}
 		

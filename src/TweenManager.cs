@@ -60,6 +60,6 @@ public class TweenManager : MonoBehaviour {
 	}
    
    public void SetPositionDefault(){
-	  transform.position = posDf;
+	  transform.localPosition = posDf;
 	}
 }

@@ -399,6 +399,19 @@ public class FrameTests : HostTest
 	}
 
 	[Fact]
+	public void APromoBannerWithNoConnectionCheckInTheSceneStaysBlank()
+	{
+		AppInAppGetter.SetLengthGameZoneACEnd(1);
+		AppInAppGetter.PushGame_ZoneACEnd("a,b,c,d", MakeSprite());
+		GameObject ad = MakeBox("Ad");
+		SpriteRenderer r = ad.AddComponent<SpriteRenderer>();
+		ad.AddComponent<AppInAppAds>().renderBG = Make("AdBG").AddComponent<SpriteRenderer>();
+		ad.SetActive(true);
+		Frames(60);
+		Assert.Null(r.sprite);
+	}
+
+	[Fact]
 	public void ZoneBSheetIsCutIntoQuartersInIdOrderAndIdsPastFourGetNoImage()
 	{
 		using LocalServer srv = new LocalServer().Page("sheet.png", LocalServer.Png(200, 100));

@@ -215,6 +215,55 @@ public class PlayToolTests : HostTest
 	}
 
 	[Fact]
+	public void TheLastWipeFinishesOnceWhenItsBubblesAreGone()
+	{
+		// The wiped face "TocClean2" goes with the first GUI.
+		MakeCamera();
+		GameObject face = MakeBox("TocClean2", 3, 0), bubble = Make("Bubble");
+		face.AddComponent<BubblesFaceManager>();
+		bubble.AddComponent<SpriteRenderer>().color = new Color(1, 1, 1, 0.4f);
+		bubble.transform.parent = face.transform;
+		tool = MakeBox("Sponge");
+		tool.AddComponent<AudioSource>();
+		tool.AddComponent<DrapItem>();
+		CleanTocroi2 c = tool.AddComponent<CleanTocroi2>();
+		c.Target = Box(face);
+		c.SoundPlay = MakeSoundEffect();
+		c.effManager = MakeEffManager();
+		c.effTransform = tool.transform;
+		c.charctr = Char();
+		c.GUI1 = Make("Gui1");
+		face.transform.parent = c.GUI1.transform;
+		c.GUI2 = Make("Gui2");
+		c.BTCapture = Make("Capture");
+		bubble.SetActive(true);
+		face.SetActive(true);
+		c.GUI1.SetActive(true);
+		tool.SetActive(true);
+		Drag(Vector3.zero, new Vector3(3, 0, 0));
+		Assert.True(Until(() => GameObject.Find("Eff(Clone)")));
+		Object.Destroy(GameObject.Find("Eff(Clone)"));
+		Frames(110);
+		Assert.False(GameObject.Find("Eff(Clone)"));
+		Assert.True(c.GUI2.activeSelf && c.BTCapture.activeSelf && !c.GUI1);
+	}
+
+	[Fact]
+	public void ASmileDuringAnIdleClipLastsItsTwoSeconds()
+	{
+		CharControl c = Char();
+		c.audio_random = new AudioClip[1];
+		Animator face = c.GetComponent<Animator>();
+		Engine.Run(5.5f);
+		Assert.Equal(2, face.GetInteger("state"));
+		c.Smile();
+		Engine.Run(1.8f);
+		Assert.Equal(1, face.GetInteger("state"));
+		Engine.Run(0.4f);
+		Assert.Equal(0, face.GetInteger("state"));
+	}
+
+	[Fact]
 	public void APauseIgnoresThePressAndHoldsTheFinishOfAWipe()
 	{
 		ActiveToPlay next = Waiting(-3, 0);
