@@ -125,17 +125,17 @@ public class LoadAdsInApp_ZoneB : MonoBehaviour
 		ParseDataGame(xmlDoc.ChildNodes[1].ChildNodes[1].InnerText);
 	}
 	
-	public void ParseDataGame(string aaa)
+	public void ParseDataGame(string imageLink)
 	{
 
 
 		linkID = ListDatagame[indexGame];
-		if(aaa=="NONE"){
+		if(imageLink=="NONE"){
 		
 		setImage();
 		}else{
 	
-        WWW www = new WWW(aaa);
+        WWW www = new WWW(imageLink);
         StartCoroutine(WaitForGetImage(www));
 		
 		}

@@ -50,7 +50,7 @@ public class LoadingScript : MonoBehaviour {
 	{
 		canvasPause.SetActive(true);
 		//enable animatior follow load time
-		float animationShow =((float)2/(float)loadTime);
+		float animationShow =2f/loadTime;
 		Debug.Log ("animationShow "+animationShow);
 		GameObject.Find ("LoadingFront") .GetComponent<Animator>().speed=animationShow;
 
@@ -84,7 +84,7 @@ public class LoadingScript : MonoBehaviour {
 	}
 	void docase2()
 	{
-		float animationShow =((float)2/(float)loadTime);
+		float animationShow =2f/loadTime;
 		GameObject.Find ("LoadingFront") .GetComponent<Animator>().speed=animationShow;
 		
 		GameObject.Find ("LoadingFront") .GetComponent<Animator>().enabled=true;

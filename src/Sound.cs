@@ -48,7 +48,7 @@ public class Sound : MonoBehaviour {
 			// camera depth.
 			Vector3 pos = Camera.main.ScreenToWorldPoint(Input.mousePosition);
 			if(particlesTouch != null){
-				GameObject par = (GameObject)Instantiate(particlesTouch, new Vector3( pos.x, pos.y, 0), Quaternion.identity);
+				Instantiate(particlesTouch, new Vector3( pos.x, pos.y, 0), Quaternion.identity);
 			}
 		}
 	}
